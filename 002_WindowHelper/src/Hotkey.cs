@@ -23,22 +23,17 @@ namespace WindowHelper
         }
     }
 
-    public enum HotkeyConst
-    {
-        NONE = 0,
-        NO_INC = 1,
-        EDIT = 2,
-    }
-
-    public enum HotkeyActionConst
-    {
-        NONE = 0,
-        MINIMIZE = 1,
-        MAXIMIZE = 2,
-    }
-
     class Hotkey
     {
+        /// <summary>
+        /// HotkeyData.action の強制アクション番号。0 は通常の動作、26 は旧形式の機能停止・再開。
+        /// </summary>
+        public class ACTION
+        {
+            public const int F_CHANGE_TOP_BOTTOM = 1;
+            public const int F_CHANGE_TOP_BOTTOM_MARGIN = 2;
+        }
+
         /// <summary>
         /// The field order here must match loadHotkeyData exactly. The file carries no field names,
         /// so a mismatch shifts every later value.
