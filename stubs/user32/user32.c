@@ -261,13 +261,15 @@ void *GetForegroundWindow(void)
         return NULL;
     }
     XGetInputFocus(dpy, &focus, &revert);
+    /* with PointerRoot focus the keyboard goes to the window under the pointer */
+    if (focus == PointerRoot && !XQueryPointer(dpy, DefaultRootWindow(dpy), &root, &focus, &revert, &revert, &revert, &revert, &n))
+        focus = None;
     /* walk up to the child of the root window */
     while (focus != None && focus != PointerRoot && XQueryTree(dpy, focus, &root, &parent, &children, &n)) {
         if (children) XFree(children);
         if (parent == root || parent == None) break;
         focus = parent;
     }
-    if (focus == PointerRoot) focus = None;
     pthread_mutex_unlock(&lock);
     return (void *)(uintptr_t)focus;
 }
@@ -280,11 +282,12 @@ static int window_rect(Window w, RECT *rect)
     int x, y;
 
     if (w == None || !XGetWindowAttributes(dpy, w, &attr)) return 0;
-    XTranslateCoordinates(dpy, w, attr.root, 0, 0, &x, &y, &child);
+    /* the rectangle takes in the border, as a Windows window rectangle does */
+    XTranslateCoordinates(dpy, w, attr.root, -attr.border_width, -attr.border_width, &x, &y, &child);
     rect->left = x;
     rect->top = y;
-    rect->right = x + attr.width;
-    rect->bottom = y + attr.height;
+    rect->right = x + attr.width + 2 * attr.border_width;
+    rect->bottom = y + attr.height + 2 * attr.border_width;
     return 1;
 }
 
@@ -311,19 +314,29 @@ static int state_of(Window w)
     return state_count++;
 }
 
+/* Places the outer rectangle of a window, border included; callers hold lock. */
+static void place_window(Window w, int x, int y, int width, int height)
+{
+    XWindowAttributes attr;
+    int border = XGetWindowAttributes(dpy, w, &attr) ? attr.border_width : 0;
+
+    if (width > 2 * border && height > 2 * border)
+        XMoveResizeWindow(dpy, w, x, y, width - 2 * border, height - 2 * border);
+}
+
 int MoveWindow(void *hWnd, int x, int y, int width, int height, int repaint)
 {
     Window w = (Window)(uintptr_t)hWnd;
 
     (void)repaint;
-    if (w == None || width <= 0 || height <= 0) return 0;
+    if (w == None) return 0;
     pthread_mutex_lock(&lock);
     if (!open_display()) {
         pthread_mutex_unlock(&lock);
         return 0;
     }
     states[state_of(w)].zoomed = 0;
-    XMoveResizeWindow(dpy, w, x, y, width, height);
+    place_window(w, x, y, width, height);
     XSync(dpy, False);
     log_line("MoveWindow 0x%lx x=%d y=%d width=%d height=%d", w, x, y, width, height);
     pthread_mutex_unlock(&lock);
@@ -379,7 +392,7 @@ int ShowWindow(void *hWnd, int cmd)
         }
         head_of(&r, &head);
         XMapWindow(dpy, w);
-        XMoveResizeWindow(dpy, w, head.left, head.top, head.right - head.left, head.bottom - head.top);
+        place_window(w, head.left, head.top, head.right - head.left, head.bottom - head.top);
         states[s].zoomed = 1;
         states[s].minimized = 0;
     } else if (cmd == SW_MINIMIZE) {
@@ -387,7 +400,7 @@ int ShowWindow(void *hWnd, int cmd)
         states[s].minimized = 1;
     } else if (cmd == SW_RESTORE) {
         if (states[s].minimized) XMapWindow(dpy, w);
-        if (states[s].zoomed) XMoveResizeWindow(dpy, w, states[s].x, states[s].y, states[s].width, states[s].height);
+        if (states[s].zoomed) place_window(w, states[s].x, states[s].y, states[s].width, states[s].height);
         states[s].zoomed = states[s].minimized = 0;
     }
     XSync(dpy, False);
