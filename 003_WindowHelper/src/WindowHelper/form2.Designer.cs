@@ -768,7 +768,7 @@ namespace WindowHelper
             "ウィンドウを任意の位置・サイズ",
             "キー入力",
             "指定のプログラム・ファイルを開く",
-            "ソフトの機能を停止・再開",
+            "ソフトの機能停止・再開",
             "待ち時間挿入（msec）"});
       this.adv_action_lb.Location = new System.Drawing.Point(16, 28);
       this.adv_action_lb.Name = "adv_action_lb";

@@ -567,7 +567,7 @@ namespace WindowHelper
       // A newline goes only between entries, so the list never starts with an empty line.
       if ( adv_actionlist_txb.Text.Length > 0 )
       {
-        adv_actionlist_txb.Text += Environment.NewLine;
+        adv_actionlist_txb.Text += "\r\n";
       }
       adv_actionlist_txb.Text += actionset;
       // Clears the option box so the next action starts empty.
@@ -1109,11 +1109,11 @@ namespace WindowHelper
         {
           // Removing "キー" turns "Homeキー" into "キー入力：Home", the same form adv_add_btn_Click writes.
           adv_actionlist_txb.Text = "キー入力：" + setText.Replace( "キー" , "" );
-          adv_actionlist_txb.Text.Replace( "←" , "Left" );
-          adv_actionlist_txb.Text.Replace( "↑" , "Up" );
-          adv_actionlist_txb.Text.Replace( "→" , "Right" );
-          adv_actionlist_txb.Text.Replace( "↓" , "Down" );
-          adv_actionlist_txb.Text.Replace( "半角/全角" , "Hankaku/Zenkaku" );
+          adv_actionlist_txb.Text = adv_actionlist_txb.Text.Replace( "←" , "Left" );
+          adv_actionlist_txb.Text = adv_actionlist_txb.Text.Replace( "↑" , "Up" );
+          adv_actionlist_txb.Text = adv_actionlist_txb.Text.Replace( "→" , "Right" );
+          adv_actionlist_txb.Text = adv_actionlist_txb.Text.Replace( "↓" , "Down" );
+          adv_actionlist_txb.Text = adv_actionlist_txb.Text.Replace( "半角/全角" , "Hankaku/Zenkaku" );
         }
 
         if ( setText.Contains( "Home" ) == true )
