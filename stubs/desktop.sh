@@ -32,6 +32,7 @@ pids="$! $pids"
 wait_display "$inner" || exit 1
 
 export DISPLAY=":$inner"
+echo "desktop.sh: stand-in desktop on DISPLAY=$DISPLAY" >&2
 trayer --edge bottom --align left --widthtype request --height 24 --SetDockType false --SetPartialStrut false >/dev/null 2>&1 &
 pids="$! $pids"
 sleep 1
