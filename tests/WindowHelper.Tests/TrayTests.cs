@@ -50,10 +50,6 @@ namespace WindowHelper.Tests
             }
             target.Dispose();
             Pump(100);
-            // Finalizers that reach the X display run now, while this thread still pumps.
-            GC.Collect();
-            GC.WaitForPendingFinalizers();
-            Pump(100);
         }
 
         /// <summary>Starts the tray program on the given entries and focuses the test window.</summary>
