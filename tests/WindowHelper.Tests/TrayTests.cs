@@ -104,6 +104,19 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
+        public void T1_ASecondCopyIsFound()
+        {
+            Assert.False(PrevInstance.check());
+            // Another mono process whose command line names this assembly, as "mono X.exe" does.
+            string exe = Process.GetCurrentProcess().ProcessName + ".exe";
+            using (Process other = Process.Start("bash", "-c \"exec -a mono sh -c 'sleep 30' " + exe + "\""))
+            {
+                Assert.True(PumpUntil(() => PrevInstance.check(), 3000));
+                other.Kill();
+            }
+        }
+
+        [Fact]
         public void T2_WindowActions()
         {
             Start(CtrlAlt('R', "ウィンドウ幅半分で右寄せ"),
