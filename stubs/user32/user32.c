@@ -42,7 +42,7 @@ static pthread_t thread;
 static int thread_started;
 
 /* registered hotkeys */
-static struct { Window hwnd; int id, mods; KeyCode code; unsigned int mask; } keys[MAX_ENTRIES];
+static struct { Window hwnd; int id; KeyCode code; unsigned int mask; } keys[MAX_ENTRIES];
 static int key_count;
 
 /* windows maximized or minimized here, with the geometry to restore */
@@ -219,7 +219,6 @@ int RegisterHotKey(void *hWnd, int id, int mods, int vk)
 
     keys[key_count].hwnd = (Window)(uintptr_t)hWnd;
     keys[key_count].id = id;
-    keys[key_count].mods = mods;
     keys[key_count].code = code;
     keys[key_count].mask = mask;
     key_count++;
