@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Stand-in desktop: not Windows. An Xvfb holds an Xephyr with two displays side by side
 # (800x600 at 0,0 and 640x480 at 800,0, joined by Xinerama) and Debian's trayer as the system
-# tray; the given command runs there with DISPLAY set, and the servers stop when it ends.
+# tray; the given command runs there with DISPLAY set, and with fonts.conf beside this file as its
+# fontconfig file (the Windows UI font), and the servers stop when it ends.
 # Usage: stubs/desktop.sh COMMAND [ARGS...]
 set -u
 
@@ -32,6 +33,7 @@ pids="$! $pids"
 wait_display "$inner" || exit 1
 
 export DISPLAY=":$inner"
+export FONTCONFIG_FILE="$(cd "$(dirname "$0")" && pwd)/fonts.conf"
 echo "desktop.sh: stand-in desktop on DISPLAY=$DISPLAY" >&2
 trayer --edge bottom --align left --widthtype request --height 24 --SetDockType false --SetPartialStrut false >/dev/null 2>&1 &
 pids="$! $pids"

@@ -5,7 +5,8 @@
  * beside the exes, for [DllImport("user32.dll")]. It holds only the functions that the project
  * declares and calls, and does their work on the X display in DISPLAY:
  *  - RegisterHotKey / UnregisterHotKey grab the key on the root window; a thread delivers each
- *    press as WM_HOTKEY through the ClientMessage that Mono's WinForms reads as a posted message.
+ *    press as WM_HOTKEY through the ClientMessage that Mono's WinForms reads as a posted message,
+ *    after releasing the keyboard grab that the press started.
  *  - The foreground window is the top-level window holding the input focus; GetWindowRect,
  *    MoveWindow, ShowWindow and IsZoomed act on top-level X windows. With no window manager,
  *    SW_MAXIMIZE fills the Xinerama head the window is on, SW_MINIMIZE unmaps it, SW_RESTORE
@@ -175,6 +176,9 @@ static void *event_loop(void *unused)
         while (XPending(dpy)) {
             XNextEvent(dpy, &ev);
             if (ev.type != KeyPress) continue;
+            /* The passive grab became an active one: end it, so that the keys an action sends
+               reach the focus window, as Windows' hotkeys grab nothing. */
+            XUngrabKeyboard(dpy, CurrentTime);
             state = ev.xkey.state & (ShiftMask | ControlMask | Mod1Mask | Mod4Mask);
             for (i = 0; i < key_count; i++)
                 if (keys[i].code == ev.xkey.keycode && keys[i].mask == state) post_hotkey(i);

@@ -81,6 +81,17 @@ namespace WindowHelper.Tests
             KeyControl.ssKeySet(key, false, true, true);
         }
 
+        /// <summary>Holds Ctrl+Alt+key down, as a finger does while the action runs, until Release.</summary>
+        private static void Hold(char key)
+        {
+            Process.Start("xdotool", "keydown ctrl+alt+" + char.ToLower(key)).WaitForExit();
+        }
+
+        private static void Release(char key)
+        {
+            Process.Start("xdotool", "keyup " + char.ToLower(key) + " alt ctrl").WaitForExit();
+        }
+
         private void AssertBecomes(Rectangle expected)
         {
             PumpUntil(() => target.Bounds == expected, 3000);
@@ -89,7 +100,9 @@ namespace WindowHelper.Tests
 
         private void AssertKeyArrives(Keys key)
         {
-            Assert.True(PumpUntil(() => keys.Contains(key), 3000), key + " did not arrive: " + string.Join(", ", keys));
+            // The modifiers that the user still holds come along, as on Windows.
+            Func<Keys, bool> arrived = k => (k & Keys.KeyCode) == (key & Keys.KeyCode) && (k & key) == key;
+            Assert.True(PumpUntil(() => keys.Any(arrived), 3000), key + " did not arrive: " + string.Join(", ", keys));
         }
 
         [Fact]
@@ -144,10 +157,12 @@ namespace WindowHelper.Tests
         public void T4_KeyActions()
         {
             Start(CtrlAlt('E', "Endキー"), CtrlAlt('K', "キー入力：Ctrl-Shift-A"), CtrlAlt('J', "キー入力：Ctrl-Foo"));
-            Press('E');
+            Hold('E');
             AssertKeyArrives(Keys.End);
-            Press('K');
+            Release('E');
+            Hold('K');
             AssertKeyArrives(Keys.A | Keys.Control | Keys.Shift);
+            Release('K');
             using (MessageBoxCloser boxes = new MessageBoxCloser())
             {
                 Press('J');
