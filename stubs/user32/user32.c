@@ -6,7 +6,8 @@
  * declares and calls, and does their work on the X display in DISPLAY:
  *  - RegisterHotKey / UnregisterHotKey grab the key on the root window; a thread delivers each
  *    press as WM_HOTKEY through the ClientMessage that Mono's WinForms reads as a posted message,
- *    after releasing the keyboard grab that the press started.
+ *    after releasing the keyboard grab that the press started. The library is linked with
+ *    -z nodelete, as Mono unloads it at exit while that thread still runs.
  *  - The foreground window is the top-level window holding the input focus; GetWindowRect,
  *    MoveWindow, ShowWindow and IsZoomed act on top-level X windows. With no window manager,
  *    SW_MAXIMIZE fills the Xinerama head the window is on, SW_MINIMIZE unmaps it, SW_RESTORE

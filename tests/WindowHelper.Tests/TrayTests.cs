@@ -222,12 +222,14 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void T10_ClickOnTheTrayIconOpensTheMenuOnce()
+        public void T10_ClickOnTheTrayIconOpensTheMenuOnceAndCloseDisposesTheIcon()
         {
             Start(CtrlAlt('A', "ウィンドウの最大化"));
             ContextMenuStrip menu = Get<ContextMenuStrip>(tray, "contextMenuStrip1");
             int opened = 0;
             menu.Opening += (sender, e) => opened++;
+            bool iconDisposed = false;
+            Get<NotifyIcon>(tray, "notifyIcon1").Disposed += (sender, e) => iconDisposed = true;
             MouseEventArgs left = new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0);
 
             Call(tray, "notifyIcon1_MouseUp", null, left);
@@ -237,7 +239,12 @@ namespace WindowHelper.Tests
             Call(tray, "notifyIcon1_MouseUp", null, new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
             Pump(100);
             Assert.Equal(1, opened);
-            menu.Close();
+
+            // 閉じる disposes the icon while the X connection still works, or Mono's finalizer crashes at exit.
+            Get<ToolStripMenuItem>(tray, "閉じるToolStripMenuItem").PerformClick();
+            Pump(100);
+            Assert.True(tray.IsDisposed);
+            Assert.True(iconDisposed, "the tray icon was not disposed");
         }
 
         [Fact]
