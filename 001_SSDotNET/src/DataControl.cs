@@ -59,9 +59,10 @@ namespace SSDotNET
                 return true;
             }catch{
                 // Writes a placeholder zero so the file keeps one Int32 per saveInt call and later
-                // reads stay aligned.
+                // reads stay aligned. A writer that fails again (unset, or the disk full) is left,
+                // so the call still returns false.
                 buf = 0;
-                bw.Write(buf);
+                try { bw.Write(buf); } catch { }
                 return false;
             }
         }
@@ -85,9 +86,10 @@ namespace SSDotNET
             }
             catch
             {
-                // The placeholder string keeps the record count aligned for openString.
+                // The placeholder string keeps the record count aligned for openString, where the
+                // writer still takes it.
                 buf = "BinaryWriterError";
-                bw.Write(buf);
+                try { bw.Write(buf); } catch { }
                 return false;
             }
         }
@@ -108,7 +110,7 @@ namespace SSDotNET
             catch
             {
                 buf = false;
-                bw.Write(buf);
+                try { bw.Write(buf); } catch { }
                 return false;
             }
         }

@@ -4,6 +4,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using SSWin32;
 using Xunit;
@@ -185,10 +186,20 @@ namespace WindowHelper.Tests
             Assert.Equal("abc\ndef", textBox.Text.Replace("\r\n", "\n"));
             Press('P');
             Assert.True(PumpUntil(() => File.Exists(Path.Combine(dir, "started")), 5000));
+            FieldInfo busy = typeof(Form1).GetField("rockFlag", BindingFlags.NonPublic | BindingFlags.Static);
+            // Should the handler wait for itself, this frees it after 3 s and a second box shows.
+            using (new System.Threading.Timer(_ => busy.SetValue(null, false), null, 3000, System.Threading.Timeout.Infinite))
+            using (System.Windows.Forms.Timer again = new System.Windows.Forms.Timer())
             using (MessageBoxCloser boxes = new MessageBoxCloser())
             {
+                // While the first press's box is open, a second press reaches the handler on this thread.
+                again.Interval = 10;
+                again.Tick += (sender, e) => { if ((bool)busy.GetValue(null)) { again.Stop(); Press('Q'); Pump(500); } };
+                again.Start();
                 Press('Q');
                 Assert.True(PumpUntil(() => boxes.Texts.Count > 0, 3000));
+                Pump(500);
+                Assert.Single(boxes.Texts);
                 Assert.StartsWith("指定されたパスが間違っています。", boxes.Texts[0]);
             }
         }

@@ -149,17 +149,26 @@ namespace WindowHelper.Tests
         public void C2_KeyAlreadyUsedIsRefusedAndTheFormReopens()
         {
             Open(Entry(false, true, true, 'A', "ウィンドウの最大化"));
-            form2 form = AddForm(0, false, true, true);
-            SelectAction(form, 0, 1);
-            using (MessageBoxCloser boxes = new MessageBoxCloser())
+            foreach (int newKey in new[] { 1, 2 })
             {
-                Click(form, "ok_btn");
-                Assert.Equal(new[] { "そのホットキーはすでに定義されています。" }, boxes.Texts);
+                // The second time the row that holds the key is selected: a new entry is still refused.
+                if (newKey == 2) List.Items[0].Selected = true;
+                form2 form = AddForm(0, false, true, true);
+                SelectAction(form, 0, 1);
+                using (MessageBoxCloser boxes = new MessageBoxCloser())
+                {
+                    Click(form, "ok_btn");
+                    Assert.Equal(new[] { "そのホットキーはすでに定義されています。" }, boxes.Texts);
+                }
+                Pump(100);
+                form2 reopened = config.OwnedForms.OfType<form2>().Single(f => !f.IsDisposed);
+                Assert.Equal("ウィンドウの最小化", Get<ListBox>(reopened, "action_lb").SelectedItem);
+                Get<ComboBox>(reopened, "key_cmb").SelectedIndex = newKey;
+                Click(reopened, "ok_btn");
             }
-            Pump(100);
-            form2 reopened = config.OwnedForms.OfType<form2>().Single(f => !f.IsDisposed);
-            Assert.Equal("ウィンドウの最小化", Get<ListBox>(reopened, "action_lb").SelectedItem);
-            Assert.Equal(new[] { new[] { "Ctrl-Alt-A", "ウィンドウの最大化" } }, Rows());
+            // Each changed entry is added; the selected row is not replaced.
+            Assert.Equal(new[] { new[] { "Ctrl-Alt-A", "ウィンドウの最大化" }, new[] { "Ctrl-Alt-B", "ウィンドウの最小化" },
+                new[] { "Ctrl-Alt-C", "ウィンドウの最小化" } }, Rows());
         }
 
         [Fact]

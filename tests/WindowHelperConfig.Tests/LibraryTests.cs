@@ -40,6 +40,11 @@ namespace WindowHelper.Tests
             DataControl.openEnd();
 
             Assert.False(DataControl.openInit("missing.ssd"));
+
+            // A save whose file cannot be made reports false from each write instead of throwing.
+            Assert.False(DataControl.saveInit(System.IO.Path.Combine("missing", "data.ssd")));
+            Assert.Equal(new[] { false, false, false },
+                new[] { DataControl.saveString("設定"), DataControl.saveInt(1), DataControl.saveBool(true) });
         }
 
         [Fact]

@@ -83,10 +83,10 @@ namespace WindowHelper
                         try
                         {
                             // With no selection, SelectedItems[0] throws and the catch treats the
-                            // match as a duplicate; with a selection, a match against the selected
-                            // row itself is the row being edited and is allowed.
+                            // match as a duplicate; when editing, a match against the selected row
+                            // itself is the row being edited and is allowed. A new entry has no row.
                             HotkeyData selectedTagData = (HotkeyData)listView1.SelectedItems[0].Tag;
-                            if (!(
+                            if (hCst != HotkeyConst.EDIT || !(
                                     data.is_alt == selectedTagData.is_alt &&
                                     data.is_ctrl == selectedTagData.is_ctrl &&
                                     data.is_shift == selectedTagData.is_shift &&
@@ -96,7 +96,9 @@ namespace WindowHelper
                             {
                                 MessageBox.Show("そのホットキーはすでに定義されています。");
                                 // The entry form is reopened with the rejected data so the user
-                                // can change the key instead of losing the input.
+                                // can change the key instead of losing the input. A new entry then
+                                // has no row selected, so it is added and does not replace one.
+                                if (hCst != HotkeyConst.EDIT) listView1.SelectedItems.Clear();
                                 form2 form = new form2(this, data, false);
                                 form.Show();
                                 this.AddOwnedForm(form);
@@ -140,12 +142,17 @@ namespace WindowHelper
                 {
                     switch (data.key)
                     {
-                        // PageUp, PageDown, Home and End add no key name, so the displayed text
-                        // ends with the modifier prefix only.
                         case (int)Keys.PageUp:
+                            keyStr += "PageUp";
+                            break;
                         case (int)Keys.PageDown:
+                            keyStr += "PageDown";
+                            break;
                         case (int)Keys.Home:
+                            keyStr += "Home";
+                            break;
                         case (int)Keys.End:
+                            keyStr += "End";
                             break;
 
                         case (int)Keys.Left:
