@@ -186,7 +186,7 @@ namespace WindowHelper.Tests
             Assert.Equal("abc\ndef", textBox.Text.Replace("\r\n", "\n"));
             Press('P');
             Assert.True(PumpUntil(() => File.Exists(Path.Combine(dir, "started")), 5000));
-            FieldInfo busy = typeof(Form1).GetField("rockFlag", BindingFlags.NonPublic | BindingFlags.Static);
+            FieldInfo busy = typeof(Form1).GetField("lockFlag", BindingFlags.NonPublic | BindingFlags.Static);
             // Should the handler wait for itself, this frees it after 3 s and a second box shows.
             using (new System.Threading.Timer(_ => busy.SetValue(null, false), null, 3000, System.Threading.Timeout.Infinite))
             using (System.Windows.Forms.Timer again = new System.Windows.Forms.Timer())

@@ -279,10 +279,10 @@ namespace WindowHelper
 
         private void add_btn_Click(object sender, EventArgs e)
         {
-            HotkeyData test = new HotkeyData();
+            HotkeyData data = new HotkeyData();
             // The new entry's id is its future position at the end of the list.
-            test.id = listView1.Items.Count;
-            form2 form = new form2(this, test, true);
+            data.id = listView1.Items.Count;
+            form2 form = new form2(this, data, true);
             form.Show();
             this.AddOwnedForm(form);
             // The main form stays disabled while the add form is open; the edit paths do not
@@ -346,13 +346,13 @@ namespace WindowHelper
             int num = DataControl.openInt();
 
             //ver1.0互換性用、連動アクションの最初に保存する。
-            const int LINK_DATA_LEMGTH_1_0 = 6;
-            string[] linkDatas = new string[LINK_DATA_LEMGTH_1_0];
+            const int LINK_DATA_LENGTH_1_0 = 6;
+            string[] linkDatas = new string[LINK_DATA_LENGTH_1_0];
             // Only version 1.0 files carry six linked-action integers before the entries; other
             // versions leave linkDatas as nulls.
             if (strVersion == "savedata ver1.0")
             {
-                for (int i = 0; i < LINK_DATA_LEMGTH_1_0; ++i)
+                for (int i = 0; i < LINK_DATA_LENGTH_1_0; ++i)
                 {
                     linkDatas[i] = DataControl.openInt().ToString();
                 }
@@ -360,7 +360,7 @@ namespace WindowHelper
 
             // Any version string other than the current one runs all three upgrade steps in order,
             // whatever the file's real version.
-            bool is_vue_old_file = strVersion != "savedata ver2.6.2";
+            bool is_old_file = strVersion != "savedata ver2.6.2";
 
             for (int i = 0; i < num; i++)
             {
@@ -368,7 +368,7 @@ namespace WindowHelper
                 HotkeyData tmpData = Hotkey.loadHotkeyData();
                 tmpData.id = i;
 
-                if (is_vue_old_file)
+                if (is_old_file)
                 {
                     Hotkey.changeData1to2(ref tmpData, linkDatas);
                     Hotkey.changeData2_5_0to2_5_1(ref tmpData, linkDatas);
