@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Windows.Forms;
 
 namespace WindowHelper
 {
@@ -66,46 +67,46 @@ namespace WindowHelper
             keyDic.Add("9", '9');
             // Punctuation keys map to OEM key codes rather than their characters. An entry here
             // must use the key code, not the character.
-            keyDic.Add(":", (char)0xBA);
-            keyDic.Add(";", (char)0xBB);
-            keyDic.Add(",", (char)0xBC);
-            keyDic.Add("-", (char)0xBD);
-            keyDic.Add(".", (char)0xBE);
-            keyDic.Add("/", (char)0xBF);
-            keyDic.Add("@", (char)0xC0);
-            keyDic.Add("[", (char)0xDB);
-            keyDic.Add("\\", (char)0xDC);
-            keyDic.Add("]", (char)0xDD);
-            keyDic.Add("^", (char)0xDE);
-            keyDic.Add("BackSrash", (char)0xE2);
-            keyDic.Add("Space", (char)0x20);
-            keyDic.Add("Enter", (char)0x0D);
-            keyDic.Add("Esc", (char)0x1B);
-            keyDic.Add("End", (char)0x23);
-            keyDic.Add("Home", (char)0x24);
-            keyDic.Add("PageUp", (char)0x21);
-            keyDic.Add("PageDown", (char)0x22);
-            keyDic.Add("BackSpace", (char)0x08);
-            keyDic.Add("Delete", (char)0x2E);
-            keyDic.Add("Tab", (char)0x09);
-            keyDic.Add("Insert", (char)0x2D);
-            keyDic.Add("Hankaku/Zenkaku", (char)0x19);
-            keyDic.Add("F1", (char)0x70);
-            keyDic.Add("F2", (char)0x71);
-            keyDic.Add("F3", (char)0x72);
-            keyDic.Add("F4", (char)0x73);
-            keyDic.Add("F5", (char)0x74);
-            keyDic.Add("F6", (char)0x75);
-            keyDic.Add("F7", (char)0x76);
-            keyDic.Add("F8", (char)0x77);
-            keyDic.Add("F9", (char)0x78);
-            keyDic.Add("F10", (char)0x79);
-            keyDic.Add("F11", (char)0x7A);
-            keyDic.Add("F12", (char)0x7B);
-            keyDic.Add("Left", (char)0x25);
-            keyDic.Add("Up", (char)0x26);
-            keyDic.Add("Right", (char)0x27);
-            keyDic.Add("Down", (char)0x28);
+            keyDic.Add(":", (char)Keys.Oem1);
+            keyDic.Add(";", (char)Keys.Oemplus);
+            keyDic.Add(",", (char)Keys.Oemcomma);
+            keyDic.Add("-", (char)Keys.OemMinus);
+            keyDic.Add(".", (char)Keys.OemPeriod);
+            keyDic.Add("/", (char)Keys.Oem2);
+            keyDic.Add("@", (char)Keys.Oem3);
+            keyDic.Add("[", (char)Keys.Oem4);
+            keyDic.Add("\\", (char)Keys.Oem5);
+            keyDic.Add("]", (char)Keys.Oem6);
+            keyDic.Add("^", (char)Keys.Oem7);
+            keyDic.Add("BackSrash", (char)Keys.Oem102);
+            keyDic.Add("Space", (char)Keys.Space);
+            keyDic.Add("Enter", (char)Keys.Enter);
+            keyDic.Add("Esc", (char)Keys.Escape);
+            keyDic.Add("End", (char)Keys.End);
+            keyDic.Add("Home", (char)Keys.Home);
+            keyDic.Add("PageUp", (char)Keys.PageUp);
+            keyDic.Add("PageDown", (char)Keys.PageDown);
+            keyDic.Add("BackSpace", (char)Keys.Back);
+            keyDic.Add("Delete", (char)Keys.Delete);
+            keyDic.Add("Tab", (char)Keys.Tab);
+            keyDic.Add("Insert", (char)Keys.Insert);
+            keyDic.Add("Hankaku/Zenkaku", (char)Keys.KanjiMode);
+            keyDic.Add("F1", (char)Keys.F1);
+            keyDic.Add("F2", (char)Keys.F2);
+            keyDic.Add("F3", (char)Keys.F3);
+            keyDic.Add("F4", (char)Keys.F4);
+            keyDic.Add("F5", (char)Keys.F5);
+            keyDic.Add("F6", (char)Keys.F6);
+            keyDic.Add("F7", (char)Keys.F7);
+            keyDic.Add("F8", (char)Keys.F8);
+            keyDic.Add("F9", (char)Keys.F9);
+            keyDic.Add("F10", (char)Keys.F10);
+            keyDic.Add("F11", (char)Keys.F11);
+            keyDic.Add("F12", (char)Keys.F12);
+            keyDic.Add("Left", (char)Keys.Left);
+            keyDic.Add("Up", (char)Keys.Up);
+            keyDic.Add("Right", (char)Keys.Right);
+            keyDic.Add("Down", (char)Keys.Down);
         }
 
         /// <summary>

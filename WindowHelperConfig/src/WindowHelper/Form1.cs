@@ -167,27 +167,27 @@ namespace WindowHelper
                         case (int)Keys.Down:
                             keyStr += "↓";
                             break;
-                        // Raw codes 186 to 192 are punctuation keys with no display name in the
-                        // switch above, so each is mapped to a fixed symbol here.
-                        case 186:
+                        // The OEM punctuation keys have no display name of their own, so each is
+                        // mapped to a fixed symbol here.
+                        case (int)Keys.Oem1:
                             keyStr += "：";
                             break;
-                        case 187:
+                        case (int)Keys.Oemplus:
                             keyStr += "；";
                             break;
-                        case 188:
+                        case (int)Keys.Oemcomma:
                             keyStr += "，";
                             break;
-                        case 189:
+                        case (int)Keys.OemMinus:
                             keyStr += "－";
                             break;
-                        case 190:
+                        case (int)Keys.OemPeriod:
                             keyStr += "．";
                             break;
-                        case 191:
+                        case (int)Keys.Oem2:
                             keyStr += "/";
                             break;
-                        case 192:
+                        case (int)Keys.Oem3:
                             keyStr += "@";
                             break;
                         case (int)Keys.Space:

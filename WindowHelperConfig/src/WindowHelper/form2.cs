@@ -51,30 +51,30 @@ namespace WindowHelper
         }
 
         //キー入力項目の復元
-        if ( 64 < HotKey.key && HotKey.key <= 90 )
+        if ( (int)Keys.A <= HotKey.key && HotKey.key <= (int)Keys.Z )
         {
           //A→Z
-          key_cmb.SelectedIndex = adv_key_cmb.SelectedIndex = HotKey.key - 65 > 0 ? HotKey.key - 65 : 0;
+          key_cmb.SelectedIndex = adv_key_cmb.SelectedIndex = HotKey.key - (int)Keys.A > 0 ? HotKey.key - (int)Keys.A : 0;
         }
-        else if ( 37 <= HotKey.key && HotKey.key <= 40 )
+        else if ( (int)Keys.Left <= HotKey.key && HotKey.key <= (int)Keys.Down )
         {
           //←↑→↓
-          key_cmb.SelectedIndex = adv_key_cmb.SelectedIndex = HotKey.key + 26 - 37;
+          key_cmb.SelectedIndex = adv_key_cmb.SelectedIndex = HotKey.key + 26 - (int)Keys.Left;
         }
-        else if ( 32 == HotKey.key )
+        else if ( (int)Keys.Space == HotKey.key )
         {
           //Space
           key_cmb.SelectedIndex = adv_key_cmb.SelectedIndex = 37;
         }
-        else if ( 112 <= HotKey.key && HotKey.key <= 123 )
+        else if ( (int)Keys.F1 <= HotKey.key && HotKey.key <= (int)Keys.F12 )
         {
           //F1→F12
-          key_cmb.SelectedIndex = adv_key_cmb.SelectedIndex = HotKey.key + 38 - 112;
+          key_cmb.SelectedIndex = adv_key_cmb.SelectedIndex = HotKey.key + 38 - (int)Keys.F1;
         }
         else
         {
           //記号
-          key_cmb.SelectedIndex = adv_key_cmb.SelectedIndex = HotKey.key + 30 - 186;
+          key_cmb.SelectedIndex = adv_key_cmb.SelectedIndex = HotKey.key + 30 - (int)Keys.Oem1;
         }
 
 
@@ -135,54 +135,53 @@ namespace WindowHelper
         else
         {//記号
           // The case labels must match the combo box items exactly, including the full-width ：；，．.
-          // The numbers are Windows virtual-key codes.
           switch ( chr )
           {
             //：；， - ． / @ [ \ ] ^ 
             case '：':
-              HotKey.key = 186;
+              HotKey.key = (int)Keys.Oem1;
               break;
             case '；':
-              HotKey.key = 187;
+              HotKey.key = (int)Keys.Oemplus;
               break;
             case '，':
-              HotKey.key = 188;
+              HotKey.key = (int)Keys.Oemcomma;
               break;
             case '-':
-              HotKey.key = 189;
+              HotKey.key = (int)Keys.OemMinus;
               break;
             case '．':
-              HotKey.key = 190;
+              HotKey.key = (int)Keys.OemPeriod;
               break;
             case '/':
-              HotKey.key = 191;
+              HotKey.key = (int)Keys.Oem2;
               break;
             case '@':
-              HotKey.key = 192;
+              HotKey.key = (int)Keys.Oem3;
               break;
             case '[':
-              HotKey.key = 219;
+              HotKey.key = (int)Keys.Oem4;
               break;
             case '\\':
-              HotKey.key = 220;
+              HotKey.key = (int)Keys.Oem5;
               break;
             case ']':
-              HotKey.key = 221;
+              HotKey.key = (int)Keys.Oem6;
               break;
             case '^':
-              HotKey.key = 222;
+              HotKey.key = (int)Keys.Oem7;
               break;
             case '←':
-              HotKey.key = 37;
+              HotKey.key = (int)Keys.Left;
               break;
             case '↑':
-              HotKey.key = 38;
+              HotKey.key = (int)Keys.Up;
               break;
             case '→':
-              HotKey.key = 39;
+              HotKey.key = (int)Keys.Right;
               break;
             case '↓':
-              HotKey.key = 40;
+              HotKey.key = (int)Keys.Down;
               break;
             default:
               // Only a message is shown here. HotKey.key keeps its earlier value and saving goes
@@ -195,59 +194,58 @@ namespace WindowHelper
       else
       {
         // F10, F11 and F12 are tested before F1 because "F10".Contains("F1") is true. Putting F1
-        // first would store 112 for those three keys. Values are Windows virtual-key codes: F1 is
-        // 112 and F12 is 123.
+        // first would store Keys.F1 for those three keys.
         if ( kConv.Contains( "Space" ) == true )
         {
-          HotKey.key = 32;
+          HotKey.key = (int)Keys.Space;
         }
         else if ( kConv.Contains( "F10" ) == true )
         {
-          HotKey.key = 121;
+          HotKey.key = (int)Keys.F10;
         }
         else if ( kConv.Contains( "F11" ) == true )
         {
-          HotKey.key = 122;
+          HotKey.key = (int)Keys.F11;
         }
         else if ( kConv.Contains( "F12" ) == true )
         {
-          HotKey.key = 123;
+          HotKey.key = (int)Keys.F12;
         }
         else if ( kConv.Contains( "F1" ) == true )
         {
-          HotKey.key = 112;
+          HotKey.key = (int)Keys.F1;
         }
         else if ( kConv.Contains( "F2" ) == true )
         {
-          HotKey.key = 113;
+          HotKey.key = (int)Keys.F2;
         }
         else if ( kConv.Contains( "F3" ) == true )
         {
-          HotKey.key = 114;
+          HotKey.key = (int)Keys.F3;
         }
         else if ( kConv.Contains( "F4" ) == true )
         {
-          HotKey.key = 115;
+          HotKey.key = (int)Keys.F4;
         }
         else if ( kConv.Contains( "F5" ) == true )
         {
-          HotKey.key = 116;
+          HotKey.key = (int)Keys.F5;
         }
         else if ( kConv.Contains( "F6" ) == true )
         {
-          HotKey.key = 117;
+          HotKey.key = (int)Keys.F6;
         }
         else if ( kConv.Contains( "F7" ) == true )
         {
-          HotKey.key = 118;
+          HotKey.key = (int)Keys.F7;
         }
         else if ( kConv.Contains( "F8" ) == true )
         {
-          HotKey.key = 119;
+          HotKey.key = (int)Keys.F8;
         }
         else if ( kConv.Contains( "F9" ) == true )
         {
-          HotKey.key = 120;
+          HotKey.key = (int)Keys.F9;
         }
         else
         {
@@ -606,49 +604,49 @@ namespace WindowHelper
           {
             //：；， - ． / @ [ \ ] ^ 
             case '：':
-              HotKey.key = 186;
+              HotKey.key = (int)Keys.Oem1;
               break;
             case '；':
-              HotKey.key = 187;
+              HotKey.key = (int)Keys.Oemplus;
               break;
             case '，':
-              HotKey.key = 188;
+              HotKey.key = (int)Keys.Oemcomma;
               break;
             case '-':
-              HotKey.key = 189;
+              HotKey.key = (int)Keys.OemMinus;
               break;
             case '．':
-              HotKey.key = 190;
+              HotKey.key = (int)Keys.OemPeriod;
               break;
             case '/':
-              HotKey.key = 191;
+              HotKey.key = (int)Keys.Oem2;
               break;
             case '@':
-              HotKey.key = 192;
+              HotKey.key = (int)Keys.Oem3;
               break;
             case '[':
-              HotKey.key = 219;
+              HotKey.key = (int)Keys.Oem4;
               break;
             case '\\':
-              HotKey.key = 220;
+              HotKey.key = (int)Keys.Oem5;
               break;
             case ']':
-              HotKey.key = 221;
+              HotKey.key = (int)Keys.Oem6;
               break;
             case '^':
-              HotKey.key = 222;
+              HotKey.key = (int)Keys.Oem7;
               break;
             case '←':
-              HotKey.key = 37;
+              HotKey.key = (int)Keys.Left;
               break;
             case '↑':
-              HotKey.key = 38;
+              HotKey.key = (int)Keys.Up;
               break;
             case '→':
-              HotKey.key = 39;
+              HotKey.key = (int)Keys.Right;
               break;
             case '↓':
-              HotKey.key = 40;
+              HotKey.key = (int)Keys.Down;
               break;
             default:
               MessageBox.Show("キー登録エラー");
@@ -659,58 +657,58 @@ namespace WindowHelper
       else
       {
         // F10, F11 and F12 are tested before F1 because "F10".Contains("F1") is true. Putting F1
-        // first would store 112 for those three keys.
+        // first would store Keys.F1 for those three keys.
         if ( kConv.Contains( "Space" ) == true )
         {
-          HotKey.key = 32;
+          HotKey.key = (int)Keys.Space;
         }
         else if ( kConv.Contains( "F10" ) == true )
         {
-          HotKey.key = 121;
+          HotKey.key = (int)Keys.F10;
         }
         else if ( kConv.Contains( "F11" ) == true )
         {
-          HotKey.key = 122;
+          HotKey.key = (int)Keys.F11;
         }
         else if ( kConv.Contains( "F12" ) == true )
         {
-          HotKey.key = 123;
+          HotKey.key = (int)Keys.F12;
         }
         else if ( kConv.Contains( "F1" ) == true )
         {
-          HotKey.key = 112;
+          HotKey.key = (int)Keys.F1;
         }
         else if ( kConv.Contains( "F2" ) == true )
         {
-          HotKey.key = 113;
+          HotKey.key = (int)Keys.F2;
         }
         else if ( kConv.Contains( "F3" ) == true )
         {
-          HotKey.key = 114;
+          HotKey.key = (int)Keys.F3;
         }
         else if ( kConv.Contains( "F4" ) == true )
         {
-          HotKey.key = 115;
+          HotKey.key = (int)Keys.F4;
         }
         else if ( kConv.Contains( "F5" ) == true )
         {
-          HotKey.key = 116;
+          HotKey.key = (int)Keys.F5;
         }
         else if ( kConv.Contains( "F6" ) == true )
         {
-          HotKey.key = 117;
+          HotKey.key = (int)Keys.F6;
         }
         else if ( kConv.Contains( "F7" ) == true )
         {
-          HotKey.key = 118;
+          HotKey.key = (int)Keys.F7;
         }
         else if ( kConv.Contains( "F8" ) == true )
         {
-          HotKey.key = 119;
+          HotKey.key = (int)Keys.F8;
         }
         else if ( kConv.Contains( "F9" ) == true )
         {
-          HotKey.key = 120;
+          HotKey.key = (int)Keys.F9;
         }
         else
         {
