@@ -52,7 +52,6 @@ namespace SSDotNET
         }
         // Int保存
         public static bool saveInt(int data){
-            int buf;
             try
             {
                 bw.Write(data);
@@ -61,8 +60,7 @@ namespace SSDotNET
                 // Writes a placeholder zero so the file keeps one Int32 per saveInt call and later
                 // reads stay aligned. A writer that fails again (unset, or the disk full) is left,
                 // so the call still returns false.
-                buf = 0;
-                try { bw.Write(buf); } catch { }
+                try { bw.Write(0); } catch { }
                 return false;
             }
         }
@@ -78,7 +76,6 @@ namespace SSDotNET
         }
         // 文字列保存
         public static bool saveString(string data){
-            string buf;
             try
             {
                 bw.Write(data);
@@ -88,8 +85,7 @@ namespace SSDotNET
             {
                 // The placeholder string keeps the record count aligned for openString, where the
                 // writer still takes it.
-                buf = "BinaryWriterError";
-                try { bw.Write(buf); } catch { }
+                try { bw.Write("BinaryWriterError"); } catch { }
                 return false;
             }
         }
@@ -101,7 +97,6 @@ namespace SSDotNET
         }
     
         public static bool saveBool(bool data){
-            bool buf;
             try
             {
                 bw.Write(data);
@@ -109,8 +104,7 @@ namespace SSDotNET
             }
             catch
             {
-                buf = false;
-                try { bw.Write(buf); } catch { }
+                try { bw.Write(false); } catch { }
                 return false;
             }
         }
@@ -173,15 +167,13 @@ namespace SSDotNET
 
         public static string openString()
         {
-            string s;
             try
             {
                 return br.ReadString();
             }
             catch
             {
-                s = "";
-                return s;
+                return "";
             }
         }
 

@@ -64,8 +64,7 @@ namespace WindowHelper
                 {
                     // Entries with neither Ctrl nor Alt are rejected; during initHotkey a false
                     // return stops loading, so later entries in the file are skipped.
-                    string str = "そのキーは指定できません。keyNum = " + keyNum.ToString();
-                    MessageBox.Show(str);
+                    MessageBox.Show("そのキーは指定できません。keyNum = " + keyNum.ToString());
                     return false;
                 }
 
