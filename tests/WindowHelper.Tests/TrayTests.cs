@@ -13,7 +13,7 @@ using static WindowHelper.Tests.TestSupport;
 namespace WindowHelper.Tests
 {
     /// <summary>
-    /// WindowHelper.exe's jobs on the stand-in desktop (stubs/desktop.sh: displays 800x600 at 0,0
+    /// WindowHelper.exe on the stand-in desktop (stubs/desktop.sh: displays 800x600 at 0,0
     /// and 640x480 at 800,0): Form1 loads a windata.ssd written here, a hotkey is pressed through
     /// XTest, and the result is read from a focused test window.
     /// </summary>
@@ -107,7 +107,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void T1_StartRegistersEachEntryButSeparatorsAndHides()
+        public void StartRegistersEachEntryButSeparatorsAndHides()
         {
             Start(CtrlAlt('A', "ウィンドウの最大化"),
                   Entry(false, false, false, 0, "------------------------------------------------"),
@@ -118,7 +118,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void T1_ASecondCopyIsFound()
+        public void ASecondCopyIsFound()
         {
             Assert.False(PrevInstance.check());
             // Another mono process whose command line names this assembly, as "mono X.exe" does.
@@ -131,7 +131,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void T2_WindowActions()
+        public void WindowActions()
         {
             Start(CtrlAlt('R', "ウィンドウ幅半分で右寄せ"),
                   CtrlAlt('F', "ウィンドウ任意 幅：300 高さ：200 X：50 Y：60"),
@@ -145,7 +145,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void T3_DisplayActions()
+        public void DisplayActions()
         {
             Start(CtrlAlt('M', "右のディスプレイに移動"), CtrlAlt('X', "左のディスプレイに最大化"));
             Press('M');
@@ -155,7 +155,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void T4_KeyActions()
+        public void KeyActions()
         {
             Start(CtrlAlt('E', "Endキー"), CtrlAlt('K', "キー入力：Ctrl-Shift-A"), CtrlAlt('J', "キー入力：Ctrl-Foo"));
             Hold('E');
@@ -173,7 +173,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void T5_PasteAndProgram()
+        public void PasteAndProgram()
         {
             string script = Path.Combine(dir, "run.sh");
             File.WriteAllText(script, "#!/bin/sh\ntouch \"" + Path.Combine(dir, "started") + "\"\n");
@@ -205,7 +205,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void T6_AdvancedChainRunsStepByStep()
+        public void AdvancedChainRunsStepByStep()
         {
             Start(CtrlAlt('C', "上級：ウィンドウ任意 幅：320 高さ：240 X：10 Y：20, 待ち時間：50, Endキー"));
             Press('C');
@@ -214,7 +214,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void T7_PauseLeavesOnlyThePauseHotkey()
+        public void PauseLeavesOnlyThePauseHotkey()
         {
             Start(CtrlAlt('P', "ソフトの機能停止・再開"), CtrlAlt('E', "Endキー"));
             ToolStripMenuItem stop = Get<ToolStripMenuItem>(tray, "StoptoolStripMenuItem");
@@ -233,7 +233,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void T10_ClickOnTheTrayIconOpensTheMenuOnceAndCloseDisposesTheIcon()
+        public void ClickOnTheTrayIconOpensTheMenuOnceAndCloseDisposesTheIcon()
         {
             Start(CtrlAlt('A', "ウィンドウの最大化"));
             ContextMenuStrip menu = Get<ContextMenuStrip>(tray, "contextMenuStrip1");

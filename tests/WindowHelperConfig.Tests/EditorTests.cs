@@ -11,7 +11,7 @@ using static WindowHelper.Tests.TestSupport;
 namespace WindowHelper.Tests
 {
     /// <summary>
-    /// WindowHelperConfig.exe's jobs, through its Form1 list and form2 entry editor.
+    /// WindowHelperConfig.exe, through its Form1 list and form2 entry editor.
     /// </summary>
     public class EditorTests : IDisposable
     {
@@ -77,7 +77,7 @@ namespace WindowHelper.Tests
         [Theory]
         [InlineData("savedata ver2.5.0")]
         [InlineData("savedata ver1.0")]
-        public void C1_OlderFileIsUpgradedIntoTheList(string version)
+        public void OlderFileIsUpgradedIntoTheList(string version)
         {
             DataControl.saveInit("windata.ssd");
             DataControl.saveString(version);
@@ -101,7 +101,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void C2_AddStoresWhatTheTrayProgramReads()
+        public void AddStoresWhatTheTrayProgramReads()
         {
             Open();
             form2 form = AddForm(5, false, true, true);
@@ -132,7 +132,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void C2_KeyWithoutCtrlOrAltIsRefused()
+        public void KeyWithoutCtrlOrAltIsRefused()
         {
             Open();
             form2 form = AddForm(0, true, false, false);
@@ -146,7 +146,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void C2_KeyAlreadyUsedIsRefusedAndTheFormReopens()
+        public void KeyAlreadyUsedIsRefusedAndTheFormReopens()
         {
             Open(Entry(false, true, true, 'A', "ウィンドウの最大化"));
             foreach (int newKey in new[] { 1, 2 })
@@ -172,7 +172,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void C3_EditRestoresTheEntryAndReplacesIt()
+        public void EditRestoresTheEntryAndReplacesIt()
         {
             Open(Entry(false, true, true, 'B', "ウィンドウの最大化"),
                  Entry(false, true, true, 121, "ウィンドウ任意 幅：640 高さ：HALF X：NON Y：-20"));
@@ -197,7 +197,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void C3_EditingAnArrowKeyActionCopiesAKeyNameToTheAdvancedTab()
+        public void EditingAnArrowKeyActionCopiesAKeyNameToTheAdvancedTab()
         {
             Open(Entry(false, true, true, 'L', "←キー"));
             List.Items[0].Selected = true;
@@ -207,7 +207,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void C4_AdvancedTabStoresAChain()
+        public void AdvancedTabStoresAChain()
         {
             Open();
             form2 form = OpenForm2("add_btn");
@@ -233,7 +233,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void C5_Form3HandsItsBoundsBackToForm2()
+        public void Form3HandsItsBoundsBackToForm2()
         {
             Open();
             form2 form = AddForm(0, false, true, true);
@@ -260,7 +260,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void C6_DeleteSeparatorAndSort()
+        public void DeleteSeparatorAndSort()
         {
             Open(Entry(false, true, true, 'B', "Endキー"), Entry(false, true, true, 'A', "Homeキー"),
                  Entry(false, true, true, 'C', "ウィンドウを閉じる"));
@@ -278,7 +278,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void C6_DragAndDropMovesAnEntry()
+        public void DragAndDropMovesAnEntry()
         {
             Open(Entry(false, true, true, 'A', "Homeキー"), Entry(false, true, true, 'B', "Endキー"),
                  Entry(false, true, true, 'C', "ウィンドウを閉じる"));
@@ -291,7 +291,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void C7_OkSavesTheCurrentVersionForTheTrayProgram()
+        public void OkSavesTheCurrentVersionForTheTrayProgram()
         {
             WriteSettings("savedata ver2.5.0", Entry(false, true, true, 'A', "別のウィンドウに最大化"));
             Start();
@@ -307,7 +307,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void C7_CancelLeavesTheFileAsItWas()
+        public void CancelLeavesTheFileAsItWas()
         {
             Open(Entry(false, true, true, 'A', "Homeキー"));
             byte[] before = File.ReadAllBytes("windata.ssd");

@@ -7,12 +7,12 @@ using Xunit;
 namespace WindowHelper.Tests
 {
     /// <summary>
-    /// The library pieces: SSDotNET.DataControl (L1) and ssLib.ssRectangle (L2).
+    /// The library pieces: SSDotNET.DataControl and ssLib.ssRectangle.
     /// </summary>
     public class LibraryTests
     {
         [Fact]
-        public void L1_ValuesComeBackInTheOrderAndTypesWritten()
+        public void ValuesComeBackInTheOrderAndTypesWritten()
         {
             TestSupport.NewWorkDir();
             Assert.True(DataControl.saveInit("data.ssd"));
@@ -48,7 +48,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void L1_FileDialogsFilterSettingsFiles()
+        public void FileDialogsFilterSettingsFiles()
         {
             using (OpenFileDialog open = new OpenFileDialog())
             using (SaveFileDialog save = new SaveFileDialog())
@@ -64,7 +64,7 @@ namespace WindowHelper.Tests
         [InlineData(40, 60, 10, 20)]
         [InlineData(10, 60, 40, 20)]
         [InlineData(40, 20, 10, 60)]
-        public void L2_SetByPointOrdersAnyTwoCorners(int x1, int y1, int x2, int y2)
+        public void SetByPointOrdersAnyTwoCorners(int x1, int y1, int x2, int y2)
         {
             Rectangle rect = new Rectangle();
             ssRectangle.setByPoint(ref rect, new Point(x1, y1), new Point(x2, y2));
@@ -72,7 +72,7 @@ namespace WindowHelper.Tests
         }
 
         [Fact]
-        public void L2_DistanceAndCorners()
+        public void DistanceAndCorners()
         {
             Rectangle rect = new Rectangle(10, 20, 30, 40);
             Assert.Equal(5.0, ssRectangle.dist(rect, new Point(13, 24)));
